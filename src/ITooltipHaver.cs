@@ -1,0 +1,5 @@
+public interface ITooltipHaver {
+    (string, string)? Tooltip {
+        get;
+    }
+}
