@@ -1,6 +1,6 @@
 using Useful;
 using Useful.EditorExtensions;
-using Useful.GameAudio;
+using static Useful.GameAudio;
 using UnityEngine;
 
 /// <summary>

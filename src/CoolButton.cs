@@ -3,7 +3,6 @@ using Useful.Extensions;
 using Useful.Math;
 using UnityEngine;
 using UnityEngine.Events;
-using UnityEngine.Serialization;
 using UnityEngine.UI;
 
 /// <summary>

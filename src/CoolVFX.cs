@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Numerics;
 using Segments;
 using Useful;
-using Useful.Extensions.PC;
 using UnityEngine;
 
 /// <summary>

@@ -5,7 +5,6 @@ using System.Numerics;
 using Segments;
 using Useful;
 using Useful.Extensions;
-using Useful.Extensions.PC;
 using UnityEngine;
 using UnityEngine.UIElements;
 using Random = UnityEngine.Random;

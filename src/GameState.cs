@@ -6,7 +6,6 @@ using Segments;
 using Useful;
 using Useful.Extensions;
 using UnityEngine;
-using UnityEngine.Serialization;
 using Vector3 = UnityEngine.Vector3;
 
 /// <summary>

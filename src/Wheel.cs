@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Segments;
-using Sounds;
 using UnityEngine;
 using Useful;
 using Useful.Extensions;
@@ -392,7 +391,7 @@ public class Wheel : SingletonBehaviour<Wheel>, ITooltipHaver
         UpdateSegments();
     }
 
-    public void RemoveSegment(int index, bool immediate)
+    public void RemoveSegment(int index, bool immediate = false)
     {
         SegmentBase s = segments[index];
         s.remove = true;

@@ -14,7 +14,7 @@ namespace Useful
             yield return toYield;
         }
 
-        public static IEnumerator CallDelayed(float delay, Action action)
+        public static IEnumerator CallDelayed(this float delay, Action action = null)
         {
             yield return new WaitForSeconds(delay);
             action?.Invoke();

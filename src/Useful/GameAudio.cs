@@ -24,7 +24,8 @@ namespace Useful
         {
             // The pool grows on demand. When it is empty a child source is created and popped on
             // the next pass, so overlapping sounds are never dropped.
-            while (!_freeSources.TryPop(out var src))
+            AudioSource src;
+            while (!_freeSources.TryPop(out src))
             {
                 CreateSource();
             }

@@ -103,12 +103,12 @@ namespace Useful
             return number.ToString("#,0", formatInfo);
         }
         
-        public static string FormatNumber(this BigInteger number, int maxDigits)
+        public static string FormatNumber(this BigInteger number, int maxDigits = 12)
         {
-            // With maxDigits 6, 1000000 has Log10 of 6 and gives "1.000e6", while 999999 gives
-            // "999 999". Zero gives negative infinity and negatives give NaN; both compare false,
-            // so they fall through to the grouped form.
-            if (BigInteger.Log10(number) >= maxDigits) return number.ToString("0.000e0", CultureInfo.InvariantCulture);
+            // With maxDigits 6, 1000000 has 7 digits and gives "1.000e6", while 999999 gives
+            // "999 999". Zero and negatives fall through to the grouped form. The comparison is
+            // exact, since a floating-point Log10 of 10^6 can come out just under 6.
+            if (number >= BigInteger.Pow(10, maxDigits)) return number.ToString("0.000e0", CultureInfo.InvariantCulture);
             return SeparateThousands(number);
         }
     }

@@ -8,11 +8,11 @@ namespace Useful.Extensions {
         /// </summary>
         public static void AddNonNegative(this ref float value, float amount) => value = MathF.Max(0f, value + amount);
 
-        public static void AddNonNegative(this ref int value, int amount) => value = Math.Max(0, value + amount);
+        public static void AddNonNegative(this ref int value, int amount) => value = System.Math.Max(0, value + amount);
 
         public static void SubtractNonNegative(this ref float value, float amount) => value = MathF.Max(0f, value - amount);
 
-        public static void SubtractNonNegative(this ref int value, int amount) => value = Math.Max(0, value - amount);
+        public static void SubtractNonNegative(this ref int value, int amount) => value = System.Math.Max(0, value - amount);
 
         /// <summary>
         /// For positive operands, 7.DivCeil(2) is (7+1)/2 = 4.

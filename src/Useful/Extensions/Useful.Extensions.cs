@@ -34,6 +34,13 @@ namespace Useful.Extensions
     {
         #region Methods for 2 dimensions
 
+        public static Vector2 XY(this Vector3 v) => new Vector2(v.x, v.y);
+
+        /// <summary>
+        /// The smaller component, e.g. the shorter side of a size.
+        /// </summary>
+        public static float Min(this Vector2 v) => Mathf.Min(v.x, v.y);
+
         #endregion
 
         #region Methods for 3 dimensions

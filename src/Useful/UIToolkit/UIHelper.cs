@@ -39,7 +39,7 @@ namespace Useful.UIToolkit
             return RuntimePanelUtils.ScreenToPanel(element.panel, screenCoords);
         }
 
-        public static void UpdateGhost(VisualElement ghost)
+        public static void UpdateGhost(this VisualElement ghost)
         {
             var ghostPos = GetPositionInPanel(ghost, Input.mousePosition);
             var panelRes = RuntimePanelUtils.ScreenToPanel(ghost.panel, new Vector2(Screen.width, Screen.height));
@@ -50,7 +50,7 @@ namespace Useful.UIToolkit
             ghost.style.translate = ghostPos;
         }
 
-        public static void UpdateTooltip(VisualElement tooltip)
+        public static void UpdateTooltip(this VisualElement tooltip)
         {
             var ghostPos = GetPositionInPanel(tooltip, Input.mousePosition);
             var panelRes = RuntimePanelUtils.ScreenToPanel(tooltip.panel, new Vector2(Screen.width, Screen.height));
@@ -71,7 +71,7 @@ namespace Useful.UIToolkit
         }
 
         // Allows for deep-hierarchy overrides in case both parent and child are set transitive, e.g. Screen Overlay
-        public static void SetPickableTransitive(VisualElement parent, bool pickable)
+        public static void SetPickableTransitive(this VisualElement parent, bool pickable)
         {
             parent.pickingMode = pickable ? PickingMode.Position : PickingMode.Ignore;
             foreach (var element in parent.Children())
