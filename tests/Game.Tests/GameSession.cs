@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Numerics;
 using Player;
 using TMPro;
 using UnityEngine;
@@ -59,6 +60,24 @@ namespace Game.Tests
                 Assert.True(frame * EngineLoop.FrameTime < seconds, "the condition did not come true in time");
                 EngineLoop.RunFrame();
             }
+        }
+
+        /// <summary>
+        /// Pulls the lever with Space and runs until the wheel has stopped and every landing event has played.
+        /// </summary>
+        public void Spin()
+        {
+            Run("key Space down", "wait 0.3", "key Space up");
+            RunUntil(() => !Wheel.Inst.IsWorking);
+        }
+
+        /// <summary>
+        /// Adds to the pot through the game's own count-up, as a landed fruit does.
+        /// </summary>
+        public void AddToPot(BigInteger amount)
+        {
+            EventQueue.Inst.Enqueue(GameState.Inst.AddPot(amount));
+            RunUntil(() => EventQueue.Inst.IsEmpty());
         }
 
         public void Dispose()
