@@ -32,7 +32,7 @@ namespace Useful.UIToolkit
         {
             var waitForSignal = new WaitForSignal();
             
-            AudioListener.volume = from;
+            AudioListener.volume = to;
             
             return waitForSignal;
         }
