@@ -58,29 +58,6 @@ namespace UnityEngine
 
         public int length => _keys.Count;
 
-        // Adds a key with a smooth tangent (the slope between its neighbours, flat at either end).
-        // Returns its index, or -1 if a key already sits at that time.
-        public int AddKey(float time, float value)
-        {
-            int index = 0;
-            while (index < _keys.Count && _keys[index].time < time)
-            {
-                index++;
-            }
-            if (index < _keys.Count && _keys[index].time == time)
-            {
-                return -1;
-            }
-            float tangent = 0f;
-            if (index > 0 && index < _keys.Count)
-            {
-                Keyframe prev = _keys[index - 1], next = _keys[index];
-                tangent = (next.value - prev.value) / (next.time - prev.time);
-            }
-            _keys.Insert(index, new Keyframe(time, value, tangent, tangent));
-            return index;
-        }
-
         public float Evaluate(float time)
         {
             int n = _keys.Count;
@@ -126,19 +103,6 @@ namespace UnityEngine
             float slope = (valueEnd - valueStart) / (timeEnd - timeStart);
             return new AnimationCurve(
                 new Keyframe(timeStart, valueStart, slope, slope), new Keyframe(timeEnd, valueEnd, slope, slope));
-        }
-
-        public static AnimationCurve Constant(float timeStart, float timeEnd, float value) =>
-            Linear(timeStart, value, timeEnd, value);
-
-        public static AnimationCurve EaseInOut(float timeStart, float valueStart, float timeEnd, float valueEnd)
-        {
-            if (timeStart == timeEnd)
-            {
-                return new AnimationCurve(new Keyframe(timeStart, valueStart));
-            }
-            return new AnimationCurve(
-                new Keyframe(timeStart, valueStart, 0f, 0f), new Keyframe(timeEnd, valueEnd, 0f, 0f));
         }
     }
 }

@@ -36,7 +36,6 @@ namespace UnityEngine
         public float volume = 1;
         public float pitch = 1;
         public bool loop;
-        public bool playOnAwake;
         public Audio.AudioMixerGroup outputAudioMixerGroup;
 
         private static float Now => Time.realtimeSinceStartup;

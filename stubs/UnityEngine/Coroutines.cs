@@ -21,10 +21,6 @@ namespace UnityEngine
     {
     }
 
-    public sealed class WaitForFixedUpdate : YieldInstruction
-    {
-    }
-
     /// <summary>
     /// Yielded, it is a nested routine: checked at once, then once a frame while keepWaiting holds.
     /// </summary>
@@ -48,15 +44,6 @@ namespace UnityEngine
         public WaitUntil(Func<bool> predicate) => _predicate = predicate;
 
         public override bool keepWaiting => !_predicate();
-    }
-
-    public sealed class WaitWhile : CustomYieldInstruction
-    {
-        private readonly Func<bool> _predicate;
-
-        public WaitWhile(Func<bool> predicate) => _predicate = predicate;
-
-        public override bool keepWaiting => _predicate();
     }
 
     public class WaitForSecondsRealtime : CustomYieldInstruction
@@ -86,8 +73,6 @@ namespace UnityEngine
         public bool isDone { get; internal set; }
 
         public float progress => isDone ? 1 : 0;
-
-        public bool allowSceneActivation { get; set; } = true;
     }
 
     public sealed class Coroutine : YieldInstruction

@@ -11,8 +11,6 @@ namespace UnityEngine
 
         public static void SetInt(string key, int value) => values[key] = value;
 
-        public static bool HasKey(string key) => values.ContainsKey(key);
-
         public static void DeleteAll() => values.Clear();
     }
 }

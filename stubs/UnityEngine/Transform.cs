@@ -23,8 +23,6 @@ namespace UnityEngine
 
         public int childCount => _children.Count;
 
-        public Transform GetChild(int index) => _children[index];
-
         public IEnumerator GetEnumerator() => _children.ToList().GetEnumerator();
 
         public Transform Find(string path)
@@ -111,15 +109,6 @@ namespace UnityEngine
             set => _localScale = value;
         }
 
-        public Vector3 lossyScale
-        {
-            get
-            {
-                Vector3 parentScale = _parent == null ? Vector3.one : _parent.lossyScale;
-                return new Vector3(parentScale.x * _localScale.x, parentScale.y * _localScale.y, parentScale.z * _localScale.z);
-            }
-        }
-
         public Vector3 position
         {
             get => localToWorldMatrix.MultiplyPoint3x4(Vector3.zero);
@@ -171,10 +160,6 @@ namespace UnityEngine
         }
 
         public Matrix4x4 worldToLocalMatrix => localToWorldMatrix.inverse;
-
-        public Vector3 TransformPoint(Vector3 point) => localToWorldMatrix.MultiplyPoint3x4(point);
-
-        public Vector3 InverseTransformPoint(Vector3 point) => worldToLocalMatrix.MultiplyPoint3x4(point);
     }
 
     public sealed class RectTransform : Transform
