@@ -244,6 +244,7 @@ namespace UnityEngine
             behaviours.Clear();
             pendingDestroys.Clear();
             Coroutines.Clear();
+            UIElements.UIElementsRuntime.Clear();
             time = fixedTime = realtime = 0;
             Time.Reset();
             Input.Reset();

@@ -1,31 +1,25 @@
-// Stand-in for the Unity engine (not Unity): manipulators (IManipulator, Manipulator, Clickable) and AddManipulator/RemoveManipulator.
+// Stand-in for the Unity engine (not Unity): manipulators (Manipulator, Clickable) and AddManipulator.
 using System;
 
 namespace UnityEngine.UIElements
 {
-    public interface IManipulator
-    {
-        VisualElement target { get; set; }
-    }
-
-    public abstract class Manipulator : IManipulator
+    public abstract class Manipulator
     {
         VisualElement _target;
 
         protected abstract void RegisterCallbacksOnTarget();
 
-        protected abstract void UnregisterCallbacksFromTarget();
+        // Scripts override it; nothing takes a manipulator off its element here, so it is never called.
+        protected virtual void UnregisterCallbacksFromTarget()
+        {
+        }
 
-        // Setting the target unregisters the callbacks from the old one and registers them on the new one.
+        // Setting the target registers the callbacks on it.
         public VisualElement target
         {
             get => _target;
             set
             {
-                if (_target != null)
-                {
-                    UnregisterCallbacksFromTarget();
-                }
                 _target = value;
                 if (_target != null)
                 {
@@ -35,32 +29,21 @@ namespace UnityEngine.UIElements
         }
     }
 
-    // A left-button PointerDownEvent on the target (or bubbling up to it) followed by a left-button PointerUpEvent invokes clicked once.
+    // A left-button PointerDownEvent on the target (or bubbling up to it) followed by a left-button PointerUpEvent invokes the handler once.
     public class Clickable : Manipulator
     {
+        readonly Action _handler;
         bool _active;
-
-        public event Action clicked;
 
         public Clickable(Action handler)
         {
-            clicked = handler;
+            _handler = handler;
         }
-
-        // True between the press and the release.
-        public bool active => _active;
 
         protected override void RegisterCallbacksOnTarget()
         {
             target.RegisterCallback<PointerDownEvent>(OnPointerDown);
             target.RegisterCallback<PointerUpEvent>(OnPointerUp);
-        }
-
-        protected override void UnregisterCallbacksFromTarget()
-        {
-            target.UnregisterCallback<PointerDownEvent>(OnPointerDown);
-            target.UnregisterCallback<PointerUpEvent>(OnPointerUp);
-            _active = false;
         }
 
         void OnPointerDown(PointerDownEvent e)
@@ -78,25 +61,17 @@ namespace UnityEngine.UIElements
                 return;
             }
             _active = false;
-            clicked?.Invoke();
+            _handler?.Invoke();
         }
     }
 
     public static class VisualElementExtensions
     {
-        public static void AddManipulator(this VisualElement ele, IManipulator manipulator)
+        public static void AddManipulator(this VisualElement ele, Manipulator manipulator)
         {
             if (manipulator != null)
             {
                 manipulator.target = ele;
-            }
-        }
-
-        public static void RemoveManipulator(this VisualElement ele, IManipulator manipulator)
-        {
-            if (manipulator != null && manipulator.target == ele)
-            {
-                manipulator.target = null;
             }
         }
     }

@@ -1,18 +1,17 @@
-// Stand-in for the Unity engine (not Unity): panels (IPanel, RuntimePanel, picking), RuntimePanelUtils and the UIDocument component.
+// Stand-in for the Unity engine (not Unity): panels (IPanel, picking), RuntimePanelUtils and the UIDocument component.
 using System;
+using System.Linq;
 
 namespace UnityEngine.UIElements
 {
     public interface IPanel
     {
-        VisualElement visualTree { get; }
-
         // The topmost element under a panel point whose picking mode is Position (null if none).
         VisualElement Pick(Vector2 point);
     }
 
-    // A panel covering the screen: panel pixels are screen pixels, y down. The host may make its own to hang a tree on.
-    public class RuntimePanel : IPanel
+    // A panel covering the screen: panel pixels are screen pixels, y down.
+    internal sealed class RuntimePanel : IPanel
     {
         public RuntimePanel()
         {
@@ -36,9 +35,9 @@ namespace UnityEngine.UIElements
             {
                 return null;
             }
-            for (int i = element.childCount - 1; i >= 0; i--)
+            foreach (VisualElement child in element.Children().Reverse())
             {
-                VisualElement hit = PickIn(element[i], point);
+                VisualElement hit = PickIn(child, point);
                 if (hit != null)
                 {
                     return hit;
@@ -59,13 +58,12 @@ namespace UnityEngine.UIElements
     }
 
     // Shows a VisualTreeAsset on a panel of its own. rootVisualElement is built from visualTreeAsset on first access
-    // (so a script's Awake can read it); OnDisable takes it off the panel and OnEnable puts it back.
+    // (so a script's Awake can read it).
     public class UIDocument : MonoBehaviour
     {
         public VisualTreeAsset visualTreeAsset;
 
         [NonSerialized] VisualElement _root;
-        [NonSerialized] RuntimePanel _panel;
 
         public VisualElement rootVisualElement
         {
@@ -73,28 +71,20 @@ namespace UnityEngine.UIElements
             {
                 if (_root == null)
                 {
-                    _panel = new RuntimePanel();
-                    _root = visualTreeAsset != null ? visualTreeAsset.CloneTree() : new TemplateContainer();
-                    _root.name = gameObject.name + "-container";
-                    _root.pickingMode = PickingMode.Ignore;
-                    _root.layout = new Rect(0, 0, Screen.width, Screen.height);
-                    _panel.visualTree.Add(_root);
+                    _root = new VisualElement
+                    {
+                        name = gameObject.name + "-container",
+                        pickingMode = PickingMode.Ignore,
+                        layout = new Rect(0, 0, Screen.width, Screen.height)
+                    };
+                    if (visualTreeAsset != null)
+                    {
+                        visualTreeAsset.CloneTree(_root);
+                    }
+                    new RuntimePanel().visualTree.Add(_root);
                 }
                 return _root;
             }
-        }
-
-        void OnEnable()
-        {
-            if (_root != null && _root.parent == null)
-            {
-                _panel.visualTree.Add(_root);
-            }
-        }
-
-        void OnDisable()
-        {
-            _root?.RemoveFromHierarchy();
         }
     }
 }

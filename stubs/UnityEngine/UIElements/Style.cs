@@ -21,119 +21,52 @@ namespace UnityEngine.UIElements
     public struct Background
     {
         public Sprite sprite;
-        public Texture2D texture;
-
-        public static Background FromSprite(Sprite s) => new Background { sprite = s };
-
-        public static Background FromTexture2D(Texture2D t) => new Background { texture = t };
-
-        public override string ToString() => sprite != null ? sprite.name : texture != null ? texture.name : "none";
     }
 
     public struct StyleBackground
     {
-        public Background value { get; set; }
-
-        public StyleBackground(Background v)
-        {
-            value = v;
-        }
+        public Background value { get; }
 
         public StyleBackground(Sprite v)
         {
-            value = Background.FromSprite(v);
-        }
-
-        public StyleBackground(Texture2D v)
-        {
-            value = Background.FromTexture2D(v);
-        }
-
-        public static implicit operator StyleBackground(Background v) => new StyleBackground(v);
-
-        public override string ToString() => value.ToString();
-    }
-
-    public enum LengthUnit
-    {
-        Pixel,
-        Percent
-    }
-
-    public struct Length
-    {
-        public float value { get; set; }
-        public LengthUnit unit { get; set; }
-
-        public Length(float value, LengthUnit unit = LengthUnit.Pixel)
-        {
-            this.value = value;
-            this.unit = unit;
-        }
-
-        public static Length Percent(float value) => new Length(value, LengthUnit.Percent);
-
-        public static implicit operator Length(float value) => new Length(value);
-
-        // A percent length is a share of the given size.
-        internal float ToPixels(float size) => unit == LengthUnit.Percent ? size * value / 100f : value;
-
-        public override string ToString() => unit == LengthUnit.Percent ? value + "%" : value + "px";
-    }
-
-    public struct Translate
-    {
-        public Length x { get; set; }
-        public Length y { get; set; }
-        public float z { get; set; }
-
-        public Translate(Length x, Length y, float z = 0)
-        {
-            this.x = x;
-            this.y = y;
-            this.z = z;
+            value = new Background { sprite = v };
         }
     }
 
+    // A translate in pixels.
     public struct StyleTranslate
     {
-        public Translate value { get; set; }
+        public Vector2 value { get; }
 
-        public StyleTranslate(Translate v)
+        StyleTranslate(Vector2 v)
         {
             value = v;
         }
 
-        public static implicit operator StyleTranslate(Translate v) => new StyleTranslate(v);
-
-        public static implicit operator StyleTranslate(Vector2 v) => new StyleTranslate(new Translate(v.x, v.y));
+        public static implicit operator StyleTranslate(Vector2 v) => new StyleTranslate(v);
     }
 
     public struct StyleEnum<T> where T : struct, System.IConvertible
     {
-        public T value { get; set; }
+        public T value { get; }
 
-        public StyleEnum(T v)
+        StyleEnum(T v)
         {
             value = v;
         }
 
         public static implicit operator StyleEnum<T>(T v) => new StyleEnum<T>(v);
-
-        public override string ToString() => value.ToString();
     }
 
     public struct StyleFloat
     {
-        public float value { get; set; }
+        public float value { get; }
 
-        public StyleFloat(float v)
+        StyleFloat(float v)
         {
             value = v;
         }
 
         public static implicit operator StyleFloat(float v) => new StyleFloat(v);
-
-        public override string ToString() => value.ToString(System.Globalization.CultureInfo.InvariantCulture);
     }
 }

@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine (not Unity): VisualElement (tree, classes, queries, enabled state, layout, coordinates, callbacks), PickingMode, DisplayStyle and the query builder.
+// Stand-in for the Unity engine (not Unity): VisualElement (tree, classes, queries, enabled state, layout, coordinates, callbacks, event dispatch), PickingMode, DisplayStyle and the query builder.
 using System;
 using System.Collections.Generic;
 using UnityEngine.UIElements.Experimental;
@@ -17,12 +17,7 @@ namespace UnityEngine.UIElements
         None
     }
 
-    public interface IEventHandler
-    {
-        void SendEvent(EventBase e);
-    }
-
-    public class VisualElement : IEventHandler
+    public class VisualElement
     {
         readonly List<VisualElement> _children = new List<VisualElement>();
         readonly List<string> _classes = new List<string>();
@@ -70,25 +65,14 @@ namespace UnityEngine.UIElements
             }
         }
 
-        public void ToggleInClassList(string className) => EnableInClassList(className, !ClassListContains(className));
-
-        public void ClearClassList() => _classes.Clear();
-
         public IEnumerable<string> GetClasses() => _classes.ToArray();
 
         // Hierarchy
 
-        public int childCount => _children.Count;
-
-        public VisualElement this[int index] => _children[index];
-
         public IEnumerable<VisualElement> Children() => _children.ToArray();
 
-        public int IndexOf(VisualElement element) => _children.IndexOf(element);
-
-        public void Add(VisualElement child) => Insert(_children.Count, child);
-
-        public void Insert(int index, VisualElement child)
+        // Adds the child last, taking it from its old parent.
+        public void Add(VisualElement child)
         {
             if (child == null)
             {
@@ -98,37 +82,10 @@ namespace UnityEngine.UIElements
             {
                 throw new ArgumentException("An element cannot be its own child.");
             }
-            if (child.parent == this && _children.IndexOf(child) < index)
-            {
-                index--;
-            }
-            child.RemoveFromHierarchy();
-            _children.Insert(index, child);
+            child.parent?._children.Remove(child);
+            _children.Add(child);
             child.parent = this;
         }
-
-        public void Remove(VisualElement child)
-        {
-            if (child == null || child.parent != this)
-            {
-                throw new ArgumentException("This element is not my child.");
-            }
-            _children.Remove(child);
-            child.parent = null;
-        }
-
-        public void RemoveAt(int index) => Remove(_children[index]);
-
-        public void Clear()
-        {
-            foreach (VisualElement child in _children)
-            {
-                child.parent = null;
-            }
-            _children.Clear();
-        }
-
-        public void RemoveFromHierarchy() => parent?.Remove(this);
 
         public IPanel panel
         {
@@ -143,27 +100,22 @@ namespace UnityEngine.UIElements
             }
         }
 
-        // Queries: depth first, the element itself included.
+        // Queries by name: depth first, the element itself included.
 
-        public VisualElement Q(string name = null, string className = null) => Q<VisualElement>(name, className);
+        public VisualElement Q(string name) => Q<VisualElement>(name);
 
-        public T Q<T>(string name = null, string className = null) where T : VisualElement
+        public T Q<T>(string name) where T : VisualElement
         {
             List<T> found = new List<T>();
-            Collect(found, name, className, true);
+            Collect(found, name, true);
             return found.Count > 0 ? found[0] : null;
         }
 
-        public UQueryBuilder<VisualElement> Query(string name = null, string className = null) => Query<VisualElement>(name, className);
+        public UQueryBuilder<VisualElement> Query(string name) => new UQueryBuilder<VisualElement>(this, name);
 
-        public UQueryBuilder<T> Query<T>(string name = null, string className = null) where T : VisualElement
+        internal bool Collect<T>(List<T> found, string name, bool firstOnly) where T : VisualElement
         {
-            return new UQueryBuilder<T>(this, name, className);
-        }
-
-        internal bool Collect<T>(List<T> found, string name, string className, bool firstOnly) where T : VisualElement
-        {
-            if (this is T match && (name == null || this.name == name) && (className == null || ClassListContains(className)))
+            if (this is T match && this.name == name)
             {
                 found.Add(match);
                 if (firstOnly)
@@ -173,7 +125,7 @@ namespace UnityEngine.UIElements
             }
             foreach (VisualElement child in _children)
             {
-                if (child.Collect(found, name, className, firstOnly))
+                if (child.Collect(found, name, firstOnly))
                 {
                     return true;
                 }
@@ -202,20 +154,11 @@ namespace UnityEngine.UIElements
 
         // Geometry: y grows downward; an element's layout is relative to its parent, moved by its style translate.
 
-        internal Vector2 translateOffset
-        {
-            get
-            {
-                Translate t = _style.translate.value;
-                return new Vector2(t.x.ToPixels(layout.width), t.y.ToPixels(layout.height));
-            }
-        }
-
         public Rect localBound
         {
             get
             {
-                Vector2 offset = translateOffset;
+                Vector2 offset = _style.translate.value;
                 return new Rect(layout.x + offset.x, layout.y + offset.y, layout.width, layout.height);
             }
         }
@@ -223,15 +166,6 @@ namespace UnityEngine.UIElements
         public Rect contentRect => new Rect(0, 0, layout.width, layout.height);
 
         public Rect paddingRect => new Rect(0, 0, layout.width, layout.height);
-
-        public Rect worldBound
-        {
-            get
-            {
-                Vector2 origin = LocalToWorld(Vector2.zero);
-                return new Rect(origin.x, origin.y, layout.width, layout.height);
-            }
-        }
 
         Vector2 WorldOrigin()
         {
@@ -246,18 +180,6 @@ namespace UnityEngine.UIElements
         public Vector2 LocalToWorld(Vector2 p) => p + WorldOrigin();
 
         public Vector2 WorldToLocal(Vector2 p) => p - WorldOrigin();
-
-        public Rect LocalToWorld(Rect r)
-        {
-            Vector2 origin = WorldOrigin();
-            return new Rect(r.x + origin.x, r.y + origin.y, r.width, r.height);
-        }
-
-        public Rect WorldToLocal(Rect r)
-        {
-            Vector2 origin = WorldOrigin();
-            return new Rect(r.x - origin.x, r.y - origin.y, r.width, r.height);
-        }
 
         public virtual bool ContainsPoint(Vector2 localPoint)
         {
@@ -316,15 +238,11 @@ namespace UnityEngine.UIElements
         }
 
         // Runs this element's callbacks of one phase (trickle-down or bubble-up ones) for the event.
-        internal void InvokeCallbacks(EventBase e, bool trickleDown)
+        void InvokeCallbacks(EventBase e, bool trickleDown)
         {
             Type type = e.GetType();
             foreach (CallbackEntry entry in _callbacks.ToArray())
             {
-                if (e.isImmediatePropagationStopped)
-                {
-                    return;
-                }
                 if (entry.eventType == type && entry.trickleDown == trickleDown && _callbacks.Contains(entry))
                 {
                     entry.invoke(e);
@@ -336,10 +254,33 @@ namespace UnityEngine.UIElements
         // A pointer or mouse event aimed at a disabled element (or one under a disabled parent) is dropped.
         public void SendEvent(EventBase e)
         {
-            EventDispatch.Dispatch(e, this);
+            if (e == null)
+            {
+                throw new ArgumentNullException(nameof(e));
+            }
+            if (e.isPointerEvent && !enabledInHierarchy)
+            {
+                return;
+            }
+            List<VisualElement> ancestors = new List<VisualElement>();
+            for (VisualElement element = parent; element != null; element = element.parent)
+            {
+                ancestors.Insert(0, element);
+            }
+            foreach (VisualElement element in ancestors)
+            {
+                element.InvokeCallbacks(e, true);
+            }
+            InvokeCallbacks(e, true);
+            InvokeCallbacks(e, false);
+            if (e.bubbles)
+            {
+                for (int i = ancestors.Count - 1; i >= 0; i--)
+                {
+                    ancestors[i].InvokeCallbacks(e, false);
+                }
+            }
         }
-
-        public override string ToString() => $"{GetType().Name} {name} {layout}";
 
         sealed class ExperimentalFeatures : IExperimentalFeatures, ITransitionAnimations
         {
@@ -354,13 +295,7 @@ namespace UnityEngine.UIElements
 
             public ValueAnimation<float> Start(float from, float to, int durationMs, Action<VisualElement, float> onValueChanged)
             {
-                ValueAnimation<float> animation = ValueAnimation<float>.Create(_owner, Mathf.LerpUnclamped);
-                animation.from = from;
-                animation.to = to;
-                animation.durationMs = durationMs;
-                animation.valueUpdated = onValueChanged;
-                animation.Start();
-                return animation;
+                return new ValueAnimation<float>(_owner, from, to, durationMs, Mathf.LerpUnclamped, onValueChanged);
             }
         }
     }
@@ -369,34 +304,18 @@ namespace UnityEngine.UIElements
     {
         readonly VisualElement _root;
         readonly string _name;
-        readonly string _className;
 
-        public UQueryBuilder(VisualElement root, string name = null, string className = null)
+        public UQueryBuilder(VisualElement root, string name)
         {
             _root = root;
             _name = name;
-            _className = className;
         }
 
         public List<T> ToList()
         {
             List<T> found = new List<T>();
-            _root?.Collect(found, _name, _className, false);
+            _root?.Collect(found, _name, false);
             return found;
         }
-
-        public T First()
-        {
-            List<T> found = ToList();
-            return found.Count > 0 ? found[0] : null;
-        }
-
-        public T Last()
-        {
-            List<T> found = ToList();
-            return found.Count > 0 ? found[found.Count - 1] : null;
-        }
-
-        public void ForEach(Action<T> action) => ToList().ForEach(action);
     }
 }
