@@ -56,8 +56,6 @@ namespace UnityEngine
             }
         }
 
-        public int length => _keys.Count;
-
         public float Evaluate(float time)
         {
             int n = _keys.Count;

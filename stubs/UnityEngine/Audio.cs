@@ -77,9 +77,7 @@ namespace UnityEngine
             set => time = clip == null ? 0 : (float)value / clip.frequency;
         }
 
-        public bool isPlaying =>
-            _playing && !_paused && clip != null && (loop || time < clip.length) ||
-            _oneShots.Any(s => (Now - s.start) * Mathf.Abs(s.pitch) < s.clip.length);
+        public bool isPlaying => PlayingClips.Any();
 
         /// <summary>
         /// What is playing now, for the screen listing.

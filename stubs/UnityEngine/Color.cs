@@ -32,17 +32,7 @@ namespace UnityEngine
         public static Color red => new Color(1f, 0f, 0f, 1f);
         public static Color green => new Color(0f, 1f, 0f, 1f);
         public static Color blue => new Color(0f, 0f, 1f, 1f);
-        public static Color yellow => new Color(1f, 235f / 255f, 4f / 255f, 1f);
-        public static Color clear => new Color(0f, 0f, 0f, 0f);
-        public static Color gray => new Color(0.5f, 0.5f, 0.5f, 1f);
-        public static Color grey => new Color(0.5f, 0.5f, 0.5f, 1f);
         public static Color blanchedAlmond => new Color(1f, 235f / 255f, 205f / 255f, 1f);
-
-        public static Color Lerp(Color a, Color b, float t)
-        {
-            t = Math.Clamp(t, 0f, 1f);
-            return new Color(a.r + (b.r - a.r) * t, a.g + (b.g - a.g) * t, a.b + (b.b - a.b) * t, a.a + (b.a - a.a) * t);
-        }
 
         public static Color operator *(Color c, float d) => new Color(c.r * d, c.g * d, c.b * d, c.a * d);
         public static Color operator *(float d, Color c) => new Color(c.r * d, c.g * d, c.b * d, c.a * d);
@@ -88,64 +78,10 @@ namespace UnityEngine
 
     public static class ColorUtility
     {
-
         public static string ToHtmlStringRGBA(Color color)
         {
             Color32 c = color;
             return string.Format(CultureInfo.InvariantCulture, "{0:X2}{1:X2}{2:X2}{3:X2}", c.r, c.g, c.b, c.a);
-        }
-
-        public static bool TryParseHtmlString(string htmlString, out Color color)
-        {
-            color = default;
-            if (string.IsNullOrWhiteSpace(htmlString))
-            {
-                return false;
-            }
-            string s = htmlString.Trim();
-            if (s[0] != '#')
-            {
-                switch (s.ToLowerInvariant())
-                {
-                    case "white": color = Color.white; return true;
-                    case "black": color = Color.black; return true;
-                    case "red": color = Color.red; return true;
-                    case "green": color = Color.green; return true;
-                    case "blue": color = Color.blue; return true;
-                    case "yellow": color = Color.yellow; return true;
-                    case "clear": color = Color.clear; return true;
-                    case "gray": color = Color.gray; return true;
-                    case "grey": color = Color.grey; return true;
-                    case "blanchedalmond": color = Color.blanchedAlmond; return true;
-                    default: return false;
-                }
-            }
-            string hex = s.Substring(1);
-            if (hex.Length == 3 || hex.Length == 4)
-            {
-                // Short form: each digit stands for a doubled digit, so "F80" means "FF8800".
-                char[] full = new char[hex.Length * 2];
-                for (int i = 0; i < hex.Length; i++)
-                {
-                    full[2 * i] = hex[i];
-                    full[2 * i + 1] = hex[i];
-                }
-                hex = new string(full);
-            }
-            if (hex.Length != 6 && hex.Length != 8)
-            {
-                return false;
-            }
-            if (!uint.TryParse(hex, NumberStyles.AllowHexSpecifier, CultureInfo.InvariantCulture, out uint value))
-            {
-                return false;
-            }
-            if (hex.Length == 6)
-            {
-                value = (value << 8) | 0xFF;
-            }
-            color = new Color32((byte)(value >> 24), (byte)(value >> 16), (byte)(value >> 8), (byte)value);
-            return true;
         }
     }
 }

@@ -48,7 +48,6 @@ namespace UnityEngine
             realtime += FrameTime;
             Time.unscaledDeltaTime = FrameTime;
             Time.realtimeSinceStartup = (float)realtime;
-            Time.unscaledTime = (float)realtime;
             float delta = Mathf.Min(FrameTime * Time.timeScale, Time.maximumDeltaTime);
             time += delta;
 
@@ -57,7 +56,6 @@ namespace UnityEngine
             {
                 fixedTime += Time.fixedDeltaTime;
                 Time.time = (float)fixedTime;
-                Time.fixedTime = (float)fixedTime;
                 Time.deltaTime = Time.fixedDeltaTime;
                 StartPending();
                 foreach (MonoBehaviour behaviour in Live())

@@ -21,10 +21,6 @@ namespace UnityEngine.Events
 
         public void AddListener(UnityAction call) => _calls.Add(call);
 
-        public void RemoveListener(UnityAction call) => _calls.Remove(call);
-
-        public void RemoveAllListeners() => _calls.Clear();
-
         public void Invoke()
         {
             foreach (UnityAction call in _calls.ToList())
@@ -38,10 +34,6 @@ namespace UnityEngine.Events
         private readonly List<UnityAction<T0>> _calls = new();
 
         public void AddListener(UnityAction<T0> call) => _calls.Add(call);
-
-        public void RemoveListener(UnityAction<T0> call) => _calls.Remove(call);
-
-        public void RemoveAllListeners() => _calls.Clear();
 
         public void Invoke(T0 arg0)
         {

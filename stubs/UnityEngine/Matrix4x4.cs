@@ -20,10 +20,6 @@ namespace UnityEngine
 
         public static Matrix4x4 zero => new Matrix4x4();
 
-        public static Matrix4x4 identity => new Matrix4x4(
-            new Vector4(1f, 0f, 0f, 0f), new Vector4(0f, 1f, 0f, 0f),
-            new Vector4(0f, 0f, 1f, 0f), new Vector4(0f, 0f, 0f, 1f));
-
         public float this[int row, int column]
         {
             get

@@ -50,28 +50,14 @@ namespace UnityEngine
                 go.transform.root.gameObject.keptOnLoad = true;
         }
 
-        public static T Instantiate<T>(T original) where T : Object => Instantiate(original, null);
-
-        public static T Instantiate<T>(T original, Transform parent) where T : Object
+        /// <summary>
+        /// A deep copy of a GameObject tree under the parent; the scripts call it with a parent only.
+        /// </summary>
+        public static GameObject Instantiate(GameObject original, Transform parent)
         {
             if (original == null)
                 throw new ArgumentException("The Object you want to instantiate is null.");
-            if (original is GameObject go)
-                return (T)(Object)Cloner.Clone(go, parent);
-            if (original is Component component)
-            {
-                var map = new Dictionary<Object, Object>();
-                Cloner.Clone(component.gameObject, parent, map);
-                return (T)map[component];
-            }
-            if (original is ScriptableObject)
-            {
-                var copy = (T)Activator.CreateInstance(original.GetType(), true);
-                Cloner.CopyFields(original, copy, new Dictionary<Object, Object>());
-                copy.name = original.name + "(Clone)";
-                return copy;
-            }
-            throw new NotSupportedException("The stand-in instantiates game objects, components and scriptable objects only.");
+            return Cloner.Clone(original, parent);
         }
     }
 
@@ -81,9 +67,9 @@ namespace UnityEngine
     /// </summary>
     internal static class Cloner
     {
-        public static GameObject Clone(GameObject original, Transform parent, Dictionary<Object, Object> map = null)
+        public static GameObject Clone(GameObject original, Transform parent)
         {
-            map ??= new Dictionary<Object, Object>();
+            var map = new Dictionary<Object, Object>();
             var pairs = new List<(Component, Component)>();
             GameObject copy = CopyTree(original, parent, map, pairs);
             copy.name = original.name + "(Clone)";

@@ -27,8 +27,6 @@ namespace UnityEngine
             _height = size.y;
         }
 
-        public static Rect zero => new Rect(0f, 0f, 0f, 0f);
-
         public float x { get => _x; set => _x = value; }
         public float y { get => _y; set => _y = value; }
         public float width { get => _width; set => _width = value; }
@@ -52,7 +50,6 @@ namespace UnityEngine
             set { _x = value.x - _width / 2f; _y = value.y - _height / 2f; }
         }
 
-        // Setting a min edge keeps the opposite edge in place; setting a max edge keeps the min edge.
         public float xMin
         {
             get => _x;
@@ -75,18 +72,6 @@ namespace UnityEngine
         {
             get => _y + _height;
             set => _height = value - _y;
-        }
-
-        public Vector2 min
-        {
-            get => new Vector2(xMin, yMin);
-            set { xMin = value.x; yMin = value.y; }
-        }
-
-        public Vector2 max
-        {
-            get => new Vector2(xMax, yMax);
-            set { xMax = value.x; yMax = value.y; }
         }
 
         public bool Contains(Vector2 point) =>

@@ -78,8 +78,8 @@ namespace UnityEngine
                 string name = child.name;
                 if (string.IsNullOrEmpty(name))
                     name = index.ToString();
-                else if (root.Query(name).ToList().Count > 1)
-                    name += "#" + root.Query(name).ToList().IndexOf(child);
+                else if (root.Query(name).ToList() is { Count: > 1 } sameName)
+                    name += "#" + sameName.IndexOf(child);
                 string path = parentPath + name;
                 var parts = new List<string> { child.enabledSelf ? "enabled" : "disabled" };
                 if (child is TextElement label)
