@@ -44,7 +44,7 @@ namespace Useful.Math
         public static float LerpCircular(float a, float b, float t, float length)
         {
             float result = (a + CircularDistance(b, a, length) * t) % length;
-            return result < 0 ? result + length : result;
+            return result < 0 ? (result + length) % length : result;
         }
     }
 }
