@@ -10,7 +10,7 @@ namespace Useful.UIToolkit.Elements
     /// all the same size.
     /// </summary>
     [UxmlElement]
-    public class LevelUpRing : RoundElement
+    public partial class LevelUpRing : RoundElement
     {
         private int _segments, _filledSegments, _activatedSegments;
         

@@ -6,7 +6,7 @@ using UnityEngine.UIElements;
 namespace Useful.UIToolkit.Elements
 {
     [UxmlElement]
-    public class PartitionedBar : VisualElement
+    public partial class PartitionedBar : VisualElement
     {
         /// <summary>
         /// Two triangles, 0-1-2 and 2-3-0, cover the quad built from the four corners.

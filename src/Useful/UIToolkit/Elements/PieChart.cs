@@ -7,7 +7,7 @@ using Useful.Extensions;
 namespace Useful.UIToolkit.Elements
 {
     [UxmlElement]
-    public class PieChart : RoundElement
+    public partial class PieChart : RoundElement
     {
         private IReadOnlyList<(Color, float)> _values;
         private bool _counterClockwise;

@@ -4,7 +4,7 @@ using UnityEngine.UIElements;
 namespace Useful.UIToolkit.Elements
 {
     [UxmlElement]
-    public class RoundElement : VisualElement
+    public partial class RoundElement : VisualElement
     {
         public override bool ContainsPoint(Vector2 localPoint)
         {
