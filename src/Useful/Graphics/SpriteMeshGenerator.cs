@@ -8,6 +8,7 @@ namespace Useful.Graphics {
         [SerializeField] private SpriteRenderer targetRenderer;
         [SerializeField] private MeshCollider targetCollider;
         [SerializeField] private float meshZ;
+        private Mesh _generatedMesh;
 
         private void Start() {
             Generate();
@@ -65,6 +66,13 @@ namespace Useful.Graphics {
             // Non-convex, so the collider keeps the outline's concave parts.
             targetCollider.convex = false;
             targetCollider.sharedMesh = mesh;
+
+            // The mesh from an earlier call is released, so changing the sprite again doesn't pile
+            // up meshes.
+            if (_generatedMesh) {
+                Destroy(_generatedMesh);
+            }
+            _generatedMesh = mesh;
         }
     }
 }
