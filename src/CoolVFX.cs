@@ -17,21 +17,21 @@ public class CoolVFX : SingletonBehaviour<CoolVFX>
 
     void Update()
     {
-        try
+        // Count is re-read every iteration because a finished jackpot removes itself from this
+        // list mid-loop.
+        for (var index = 0; index < jackpot.Count; index++)
         {
-            // Count is re-read every iteration because a finished jackpot removes itself from this
-            // list mid-loop.
-            for (var index = 0; index < jackpot.Count; index++)
+            var jackpot = this.jackpot[index];
+            try
             {
-                var jackpot = this.jackpot[index];
                 jackpot.Update();
             }
-        }
-        catch (InvalidOperationException)
-        {
-            // A finished jackpot throws after removing itself; restarting the pass updates the
-            // rest this frame.
-            Update();
+            catch (InvalidOperationException)
+            {
+                // A finished jackpot throws after removing itself; the next one now stands at this
+                // index, so the pass goes on from there and no jackpot is updated twice this frame.
+                index--;
+            }
         }
     }
     
