@@ -47,7 +47,7 @@ public class Lever : MonoBehaviour
 
     private void OnMouseDown()
     {
-        if (SingletonBehaviour<GameState>.Inst.ended)
+        if (GameState.Inst.ended)
             return;
         if (!_canDrag)
             return;
@@ -66,7 +66,7 @@ public class Lever : MonoBehaviour
 
         // Dragging is allowed only while the wheel is idle, the player has at least one ticket and
         // the game has not ended.
-        _canDrag = !SingletonBehaviour<Wheel>.Inst.IsWorking && SingletonBehaviour<GameState>.Inst.tickets > 0 && !SingletonBehaviour<GameState>.Inst.ended;
+        _canDrag = !Wheel.Inst.IsWorking && GameState.Inst.tickets > 0 && !GameState.Inst.ended;
         // Drops an active drag as soon as dragging becomes disallowed, so the lever springs back.
         mouseDrag &= _canDrag;
         float y = transform.localPosition.y;

@@ -17,7 +17,7 @@ namespace Segments
       while (e.MoveNext()) yield return e.Current;
       print($"+{reward}$"); 
       // reward is read at spin time, so increases from bowl segments count.
-      SingletonBehaviour<EventQueue>.Inst.EnqueueFront(SingletonBehaviour<GameState>.Inst.AddPot(reward));
+      EventQueue.Inst.EnqueueFront(GameState.Inst.AddPot(reward));
     }
 
     public override string GetTooltip()

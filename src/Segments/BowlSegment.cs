@@ -13,7 +13,7 @@ namespace Segments
       if (segmentBase.remove) yield break;
       // This changes reward on every additive segment instance, before this segment's own base
       // effect runs.
-      foreach (var seg in SingletonBehaviour<Wheel>.Inst.segments)
+      foreach (var seg in Wheel.Inst.segments)
         if (seg.segment is AdditiveSegment add)
           add.reward += increase;
       var e = base.OnSpun();

@@ -17,7 +17,7 @@ namespace Segments {
             yield return base.OnSpun();
             // Adding (mult-1) times the pot leaves the pot at mult times its value, e.g. pot 50
             // and mult 3 adds 100 for 150.
-            SingletonBehaviour<EventQueue>.Inst.EnqueueFront(SingletonBehaviour<GameState>.Inst.AddPot((mult-1)*SingletonBehaviour<GameState>.Inst.pot));
+            EventQueue.Inst.EnqueueFront(GameState.Inst.AddPot((mult-1)*GameState.Inst.pot));
         }
 
         public override string GetTooltip() {

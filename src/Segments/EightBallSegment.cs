@@ -17,7 +17,7 @@ namespace Segments {
             print($"balled for {loss}$");
             // The current loss is taken before it grows, so the first spin costs the starting
             // 8000.
-            SingletonBehaviour<EventQueue>.Inst.EnqueueFront(SingletonBehaviour<GameState>.Inst.DecreasePot(loss));
+            EventQueue.Inst.EnqueueFront(GameState.Inst.DecreasePot(loss));
             // With mult 0 every later spin loses nothing, and with mult 1 the loss stays the same.
             loss *= mult;
 

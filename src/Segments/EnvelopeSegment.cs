@@ -25,14 +25,14 @@ namespace Segments {
             // Spins alternate: a full envelope pays out and empties, and an empty one takes the
             // pot.
             if(stored > 0) {
-                SingletonBehaviour<EventQueue>.Inst.EnqueueFront(SingletonBehaviour<GameState>.Inst.AddPot(stored));
+                EventQueue.Inst.EnqueueFront(GameState.Inst.AddPot(stored));
                 stored = 0;
                 yield return new WaitForSeconds(0.1f);
                 segmentBase.contentIcon.sprite = open;
-            } else if(SingletonBehaviour<GameState>.Inst.pot > 0) {
+            } else if(GameState.Inst.pot > 0) {
                 // Five times the pot is read before the flush is queued, e.g. pot 40 stores 200.
-                stored = 5 * SingletonBehaviour<GameState>.Inst.pot;
-                SingletonBehaviour<EventQueue>.Inst.EnqueueFront(SingletonBehaviour<GameState>.Inst.FlushPot());
+                stored = 5 * GameState.Inst.pot;
+                EventQueue.Inst.EnqueueFront(GameState.Inst.FlushPot());
                 yield return new WaitForSeconds(0.1f);
                 segmentBase.contentIcon.sprite = closed;
             }

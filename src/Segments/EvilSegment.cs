@@ -23,7 +23,7 @@ namespace Segments {
             yield return base.OnSpun();
             
             print("BUSTED!");
-            SingletonBehaviour<EventQueue>.Inst.EnqueueFront(SingletonBehaviour<GameState>.Inst.FlushPot());
+            EventQueue.Inst.EnqueueFront(GameState.Inst.FlushPot());
         }
 
         /// <summary>

@@ -41,14 +41,14 @@ namespace Segments {
 
             print("sevened");
 
-            var newPot = ReplaceDigitsWith7(SingletonBehaviour<GameState>.Inst.pot);
+            var newPot = ReplaceDigitsWith7(GameState.Inst.pot);
             // The pot changes only through Add or Decrease, so the difference is split by sign;
             // for any pot of zero or more it is never negative.
-            var diff = newPot - SingletonBehaviour<GameState>.Inst.pot;
+            var diff = newPot - GameState.Inst.pot;
             if(diff >= 0) {
-                SingletonBehaviour<EventQueue>.Inst.EnqueueFront(SingletonBehaviour<GameState>.Inst.AddPot(diff));
+                EventQueue.Inst.EnqueueFront(GameState.Inst.AddPot(diff));
             } else {
-                SingletonBehaviour<EventQueue>.Inst.EnqueueFront(SingletonBehaviour<GameState>.Inst.DecreasePot(-diff));
+                EventQueue.Inst.EnqueueFront(GameState.Inst.DecreasePot(-diff));
             }
         }
 

@@ -19,9 +19,9 @@ namespace Segments {
 
             // Integer division rounds the new pot toward zero, so small pots may not change at
             // all.
-            var diff = (SingletonBehaviour<GameState>.Inst.pot * multInt) / 100 - SingletonBehaviour<GameState>.Inst.pot;
+            var diff = (GameState.Inst.pot * multInt) / 100 - GameState.Inst.pot;
             
-            SingletonBehaviour<EventQueue>.Inst.EnqueueFront(SingletonBehaviour<GameState>.Inst.AddPot(diff));
+            EventQueue.Inst.EnqueueFront(GameState.Inst.AddPot(diff));
             yield return new WaitForSeconds(0.3f);
         }
 

@@ -18,8 +18,8 @@ namespace Segments {
 
             // Adding Count before the modulo keeps the index from going negative at position 0, so
             // the first segment's left neighbour is the last.
-            var left  = SingletonBehaviour<Wheel>.Inst.segments[(segmentBase.position-1 + SingletonBehaviour<Wheel>.Inst.segments.Count)%SingletonBehaviour<Wheel>.Inst.segments.Count];
-            var right = SingletonBehaviour<Wheel>.Inst.segments[(segmentBase.position+1)%SingletonBehaviour<Wheel>.Inst.segments.Count];
+            var left  = Wheel.Inst.segments[(segmentBase.position-1 + Wheel.Inst.segments.Count)%Wheel.Inst.segments.Count];
+            var right = Wheel.Inst.segments[(segmentBase.position+1)%Wheel.Inst.segments.Count];
 
             // The random order decides which neighbour is queued first; both use EnqueueFront, so
             // the later one runs first.
@@ -44,9 +44,9 @@ namespace Segments {
         void Trigger(Segment s) {
             var asRainbow = s as RainbowSegment;
             if(asRainbow != null) {
-                SingletonBehaviour<EventQueue>.Inst.EnqueueFront(asRainbow.TryTriggerByRainbow(this));
+                EventQueue.Inst.EnqueueFront(asRainbow.TryTriggerByRainbow(this));
             } else {
-                SingletonBehaviour<EventQueue>.Inst.EnqueueFront(s.OnSpun());
+                EventQueue.Inst.EnqueueFront(s.OnSpun());
             }
         }
 
@@ -57,7 +57,7 @@ namespace Segments {
                 yield break;
 
             triggered_by = source;
-            SingletonBehaviour<EventQueue>.Inst.EnqueueFront(OnSpun());
+            EventQueue.Inst.EnqueueFront(OnSpun());
         }
 
         public override string GetTooltip() {

@@ -89,22 +89,22 @@ namespace Segments {
             if(this.remove) return;
             // Reset, start and end hooks are queued at the back, but a spin goes to the front so
             // its effect runs before anything already waiting.
-            SingletonBehaviour<EventQueue>.Inst     .Enqueue(segment.OnReset());
+            EventQueue.Inst.Enqueue(segment.OnReset());
         }
 
         public void OnSpun() {
             if(this.remove) return;
-            SingletonBehaviour<EventQueue>.Inst     .EnqueueFront(segment.OnSpun());
+            EventQueue.Inst.EnqueueFront(segment.OnSpun());
         }
 
         public void OnSpinStarted() {
             if(this.remove) return;
-            SingletonBehaviour<EventQueue>.Inst     .Enqueue(segment.OnSpinStarted());
+            EventQueue.Inst.Enqueue(segment.OnSpinStarted());
         }
         
         public void OnSpinEnded() {
             if(this.remove) return;
-            SingletonBehaviour<EventQueue>.Inst     .Enqueue(segment.OnSpinEnded());
+            EventQueue.Inst.Enqueue(segment.OnSpinEnded());
         }
     }
 }

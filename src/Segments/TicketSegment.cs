@@ -16,7 +16,7 @@ namespace Segments {
             print($"tickets changed by {ticketChange}!");
             // Tickets change at once, not through the event queue, so this happens before effects
             // already queued.
-            SingletonBehaviour<GameState>.Inst.DiffTickets(ticketChange);
+            GameState.Inst.DiffTickets(ticketChange);
         }
 
         public override string GetTooltip() {
