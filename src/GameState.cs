@@ -93,15 +93,15 @@ public class GameState : SingletonBehaviour<GameState>
     {
         Audio.Inst.jackpot.PlayOneShot();
         return CoolVFX.Inst.GenerateJackpot(score, score+amount,
-            (y, z) =>
+            (scale, value) =>
             {
-                dopamineScaler.localScale = Vector3.one * y;
-                potScaler.localScale = Vector3.Lerp(Vector3.one * y, Vector3.one, 0.5f);
+                dopamineScaler.localScale = Vector3.one * scale;
+                potScaler.localScale = Vector3.Lerp(Vector3.one * scale, Vector3.one, 0.5f);
 
                 // Each pop moves the added amount out of the pot, so score plus pot stays constant
                 // during the count-up.
-                var diff = z - score;
-                score = z;
+                var diff = value - score;
+                score = value;
                 _pot -= diff;
             }, 
             10, 
@@ -117,10 +117,10 @@ public class GameState : SingletonBehaviour<GameState>
         }
 
         return CoolVFX.Inst.GenerateJackpot(pot, pot + amount,
-            (y, z) =>
+            (scale, value) =>
             {
-                _pot = z;
-                potScaler.localScale = Vector3.one * y;
+                _pot = value;
+                potScaler.localScale = Vector3.one * scale;
             }, 
             3, 
             0.2f);
@@ -136,16 +136,16 @@ public class GameState : SingletonBehaviour<GameState>
         }
 
         return CoolVFX.Inst.GenerateJackpot(pot, pot - amount,
-            (y, z) =>
+            (scale, value) =>
             {
-                _pot = z;
-                potScaler.localScale = Vector3.one * y;
+                _pot = value;
+                potScaler.localScale = Vector3.one * scale;
             }, 
             3, 
             0.2f);
     }
     
-    IEnumerator fdsafd()
+    IEnumerator PlayTicketSound()
     {
         Audio.Inst.ticket.PlayOneShot();
 
@@ -162,11 +162,11 @@ public class GameState : SingletonBehaviour<GameState>
         }
 
         EventQueue.Inst.EnqueueFront(CoolVFX.Inst.GenerateJackpot(_tickets, _tickets + amount,
-            (y, z) =>
+            (scale, value) =>
             {
                 // Tickets are int, so ticket totals are assumed to stay in int range.
-                _tickets = (int)z;
-                ticketScaler.localScale = Vector3.one * y;
+                _tickets = (int)value;
+                ticketScaler.localScale = Vector3.one * scale;
             }, 
             Math.Min(Math.Abs((int)amount), 3), 
             0.2f));
@@ -174,16 +174,16 @@ public class GameState : SingletonBehaviour<GameState>
         if (amount > 0)
         {
             // Queued at the front after the count-up, so the ticket sound plays before it.
-            EventQueue.Inst.EnqueueFront(fdsafd());
+            EventQueue.Inst.EnqueueFront(PlayTicketSound());
         }
     }
 
     public IEnumerator FlushPot()
     {
         return CoolVFX.Inst.GenerateJackpot(pot, 0,
-            (y, z) =>
+            (scale, value) =>
             {
-                _pot = z;
+                _pot = value;
                 potScaler.localScale = Vector3.one;
             }, 
             1000,

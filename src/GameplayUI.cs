@@ -37,7 +37,7 @@ public class GameplayUI : SingletonBehaviour<GameplayUI> {
     public Label _tooltipTitle;
     public Label _tooltipText;
 
-    [SerializeField] public TextMeshPro _tutorialAext;
+    [SerializeField] public TextMeshPro _tutorialText;
 
     bool restarting = false;
 
@@ -167,7 +167,7 @@ public class GameplayUI : SingletonBehaviour<GameplayUI> {
 
             // Keeps the not-yet-shown text in the string but hidden, so the layout stays where it
             // will end up instead of reflowing as letters appear.
-            _tutorialAext.text = text[..(i + 1)] + text[(i + 1)..].Hide("invisible");
+            _tutorialText.text = text[..(i + 1)] + text[(i + 1)..].Hide("invisible");
 
             if (char.IsWhiteSpace(text[i])) {
                 yield return waitWhiteSpace;
@@ -180,7 +180,7 @@ public class GameplayUI : SingletonBehaviour<GameplayUI> {
 
         // Writes the plain text at the end so that nothing hidden is left over when the loop stops
         // early or the text ends inside a tag.
-        _tutorialAext.text = text;
+        _tutorialText.text = text;
 
         _textAnimating = false;
     }

@@ -166,15 +166,15 @@ public class Wheel : SingletonBehaviour<Wheel>, ITooltipHaver
 
                 // The landed segment triggers once, plus once per charge discharged by each mirror
                 // segment.
-                int macronCount = 1;
+                int triggerCount = 1;
 
                 foreach (SegmentBase segment in segments)
                 {
                     if (segment.segment is MirrorSegment m)
-                        macronCount += m.Discharge();
+                        triggerCount += m.Discharge();
                 }
 
-                for(int i=0;i<macronCount;i++)
+                for(int i=0;i<triggerCount;i++)
                     EventQueue.Inst.Enqueue(CoroutineUtils.FromAction(currentSegment.OnSpun));
 
                 EventQueue.Inst.Enqueue(0.4f.CallDelayed());
@@ -260,29 +260,29 @@ public class Wheel : SingletonBehaviour<Wheel>, ITooltipHaver
                 sumWeights[i] = sumWeights[i - 1] + sizes[i - 1];
             }
 
-            float debug1 = 0;
+            float meanOffset = 0;
             for (int i = 0; i < count; i++)
             {
-                debug1 += MathUtils.CircularDistance(angles[i], sumWeights[i]);
+                meanOffset += MathUtils.CircularDistance(angles[i], sumWeights[i]);
             }
 
-            debug1 /= count;
+            meanOffset /= count;
 
             for (int i = 0; i < count; i++)
             {
-                float dest = sumWeights[i] + debug1;
+                float dest = sumWeights[i] + meanOffset;
                 float diff = MathUtils.CircularDistance(dest - Mathf.Floor(dest), angles[i]);
                 angles[i] += 0.2f * diff;
                 angles[i] -= Mathf.Floor(angles[i]);
             }
 
-            float debug2 = angles[0];
+            float nextStart = angles[0];
             for (int i = 0; i < count; i++)
             {
-                angles[i] = debug2;
-                debug2 += sizes[i];
-                if (debug2 >= 1.0)
-                    debug2 -= 1.0f;
+                angles[i] = nextStart;
+                nextStart += sizes[i];
+                if (nextStart >= 1.0)
+                    nextStart -= 1.0f;
             }
         }
 
