@@ -81,8 +81,6 @@ public class Brake : SingletonBehaviour<Brake>
         
         // Pulls below activationThreshold give no braking; above it, braking scales linearly to 1
         // at full pull.
-        float a = Mathf.Clamp01((y - activationThreshold) / (1 - activationThreshold));
-
-        BrakeAmount = a;
+        BrakeAmount = Mathf.Clamp01((y - activationThreshold) / (1 - activationThreshold));
     }
 }

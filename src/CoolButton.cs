@@ -117,6 +117,6 @@ public class CoolButton : MonoBehaviour
         }
         
         var s = Mathf.Lerp(scaledTranform.localScale.x, targetScale, Interpolation.EaseOutExp(currentEaseSpeed));
-        scaledTranform.localScale = Vector3.one * (s);
+        scaledTranform.localScale = Vector3.one * s;
     }
 }

@@ -102,7 +102,7 @@ public class Lever : MonoBehaviour
         // example, half the threshold gives half the clip length.
         float targetTime = startSound.clip.length * -pos / activationThreshold;
 
-        float currentTime = ((float)startSound.timeSamples / (float)startSound.clip.frequency);
+        float currentTime = (float)startSound.timeSamples / startSound.clip.frequency;
 
         // The clip follows the lever: it pauses and rewinds when ahead of the handle, and resumes
         // only after falling 0.3 seconds behind, which keeps it from toggling every frame.

@@ -115,10 +115,8 @@ public class Wheel : SingletonBehaviour<Wheel>, ITooltipHaver
 
             if (interactingWithArrow)
             {
-                float ws = speed;
-
                 // Smooth transition
-                if (ws < 0 && ws >= -1)
+                if (speed < 0 && speed >= -1)
                     slowdownIncrease *= 0.2f;
             }
 

@@ -13,7 +13,7 @@ namespace Segments {
             print($"x{mult} mult");
             // The mult is stored in hundredths, so only two decimals count, e.g. 1.5 becomes 150
             // and pot 30 gains 15.
-            var multInt = new System.Numerics.BigInteger(mult * 100);
+            var multInt = new BigInteger(mult * 100);
 
             yield return base.OnSpun();
 

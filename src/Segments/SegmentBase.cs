@@ -81,29 +81,29 @@ namespace Segments {
         public float CurrentCenter => (currentWheelStart + CurrentWidth*0.5f)%1;
 
         public (string, string) GetTooltip() {
-            return (this.segName, this.segment.GetTooltip());
+            return (segName, segment.GetTooltip());
         }
 
         public void OnReset() {
             // Segments marked for removal queue no hooks at all.
-            if(this.remove) return;
+            if(remove) return;
             // Reset, start and end hooks are queued at the back, but a spin goes to the front so
             // its effect runs before anything already waiting.
             EventQueue.Inst.Enqueue(segment.OnReset());
         }
 
         public void OnSpun() {
-            if(this.remove) return;
+            if(remove) return;
             EventQueue.Inst.EnqueueFront(segment.OnSpun());
         }
 
         public void OnSpinStarted() {
-            if(this.remove) return;
+            if(remove) return;
             EventQueue.Inst.Enqueue(segment.OnSpinStarted());
         }
         
         public void OnSpinEnded() {
-            if(this.remove) return;
+            if(remove) return;
             EventQueue.Inst.Enqueue(segment.OnSpinEnded());
         }
     }

@@ -29,8 +29,8 @@ namespace Useful.Collections
     {
       _array = new T[capacity];
       _capacity = capacity;
-      this.Count = 0;
-      this._index = -1;
+      Count = 0;
+      _index = -1;
     }
 
     /// <summary>
@@ -42,10 +42,10 @@ namespace Useful.Collections
       // The index wraps, so once the stack is full a push overwrites the oldest item. With
       // capacity 3, pushing a, b, c, d puts d in a's slot, and later pops return d, c, b. A
       // capacity of 0 makes this modulo throw DivideByZeroException.
-      this._index = (this._index + 1) % this._capacity;
-      this._array[this._index] = item;
-      if (this.Count < this._capacity)
-        ++this.Count;
+      _index = (_index + 1) % _capacity;
+      _array[_index] = item;
+      if (Count < _capacity)
+        ++Count;
     }
 
     /// <summary>
@@ -54,13 +54,13 @@ namespace Useful.Collections
     /// <exception cref="InvalidOperationException"></exception>
     public T Pop()
     {
-      if (this.Count == 0)
+      if (Count == 0)
         throw new InvalidOperationException("Cannot pop from an empty stack");
-      T obj = this._array[this._index];
+      T obj = _array[_index];
       // Mod wraps 0 back to capacity - 1, so pops can continue past the array start into the
       // newest items stored there.
-      this._index = MathUtils.Mod(this._index - 1, this._capacity);
-      --this.Count;
+      _index = MathUtils.Mod(_index - 1, _capacity);
+      --Count;
       return obj;
     }
   }

@@ -5,7 +5,7 @@ namespace Useful.Extensions {
         private readonly AudioSource _source;
 
         public WaitForAudioSource(AudioSource source) {
-            this._source = source;
+            _source = source;
         }
 
         /// <summary>

@@ -46,7 +46,7 @@ namespace Useful.Graphics {
                 subMeshTriangles.Add(Triangulation.TriangulateCycle(physicsShapePoints).Select(x => x + startIndex).ToList());
 
                 // Appended after startIndex was read, so the offset points at these vertices.
-                meshVertices.AddRange(physicsShapePoints.Select(x => new Vector3(x.x, x.y, this.meshZ)));
+                meshVertices.AddRange(physicsShapePoints.Select(x => new Vector3(x.x, x.y, meshZ)));
             }
 
             Mesh mesh = new Mesh {

@@ -42,7 +42,6 @@ namespace Useful.UIToolkit
         public static void UpdateGhost(this VisualElement ghost)
         {
             var ghostPos = GetPositionInPanel(ghost, Input.mousePosition);
-            var panelRes = RuntimePanelUtils.ScreenToPanel(ghost.panel, new Vector2(Screen.width, Screen.height));
             // Offsets so that the ghost's bottom-right corner sits at the cursor.
             ghostPos.y -= ghost.localBound.height;
             ghostPos.x -= ghost.localBound.width;
