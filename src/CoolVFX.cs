@@ -13,15 +13,15 @@ using UnityEngine;
 public class CoolVFX : SingletonBehaviour<CoolVFX>
 {
     public override bool IsPersistent => false;
-    List<Jackpot> jackpot = new List<Jackpot>();
+    List<Jackpot> jackpots = new List<Jackpot>();
 
     void Update()
     {
         // Count is re-read every iteration because a finished jackpot removes itself from this
         // list mid-loop.
-        for (var index = 0; index < jackpot.Count; index++)
+        for (var index = 0; index < jackpots.Count; index++)
         {
-            var jackpot = this.jackpot[index];
+            var jackpot = jackpots[index];
             try
             {
                 jackpot.Update();
@@ -56,7 +56,7 @@ public class CoolVFX : SingletonBehaviour<CoolVFX>
                 // The final pop writes the exact goal, covering any remainder from the integer
                 // division of diff.
                 setter(1, goal);
-                if (!Inst.jackpot.Remove(this))
+                if (!Inst.jackpots.Remove(this))
                 {
                     throw new Exception("AAAAAAAAAA");
                 }
@@ -87,7 +87,7 @@ public class CoolVFX : SingletonBehaviour<CoolVFX>
             popCount = popCount,
             signal = signal,
         };
-        this.jackpot.Add(jackpot);
+        jackpots.Add(jackpot);
         yield return signal;
     }
 }
